@@ -1,0 +1,113 @@
+using System;
+using System.Windows.Forms;
+using System.Diagnostics;
+
+namespace ixteRix
+{
+	public partial class GUI : Form
+  
+  {
+		
+		
+
+
+
+    public GUI()
+    {
+      InitializeComponent();
+    }
+
+    private void Decompress_Click(object sender, EventArgs e)
+    {
+      string inFile;
+      System.Windows.Forms.DialogResult result = openInput.ShowDialog();
+      if (result == DialogResult.OK)
+      {
+        inFile = openInput.FileName;
+      }
+      else { 
+      return; }
+      // now output target dialog
+      string outFile;
+      System.Windows.Forms.DialogResult result2 = saveOutput.ShowDialog();
+      if (result2 == DialogResult.OK)
+      {
+        outFile = saveOutput.FileName;
+      }
+      else
+      {
+        return;
+      }
+
+
+      ProcessStartInfo myProcessStartInfo = new ProcessStartInfo("dd.exe");
+      // Quotes keep paths with spaces as single arguments; -d selects decompress mode.
+      myProcessStartInfo.Arguments = " -d \"" + inFile + "\" \"" + outFile + "\"";
+      myProcessStartInfo.RedirectStandardOutput = true;
+      myProcessStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+      // Redirecting standard output requires UseShellExecute to be false.
+      myProcessStartInfo.UseShellExecute = false;
+     
+
+      Process myProcess = Process.Start(myProcessStartInfo);
+
+      System.IO.StreamReader myStreamReader = myProcess.StandardOutput;
+      // Waits at most two seconds. Output is read only if the converter has exited by then,
+      // because ReadToEnd blocks until the stream closes; otherwise the box gets an empty string.
+      myProcess.WaitForExit(2000);
+      string myString="";
+      if (myProcess.HasExited)
+      {
+        myString = myStreamReader.ReadToEnd();
+      }
+      // Decompress appends to the box; Compress replaces its text.
+      this.ConsoleOutput.Text += myString.ToString();
+      this.ConsoleOutput.Text += myStreamReader.CurrentEncoding;
+    }
+
+    private void Compress_Click(object sender, EventArgs e)
+    {
+      string inFile;
+      System.Windows.Forms.DialogResult result = openInputComp.ShowDialog();
+      if (result == DialogResult.OK)
+      {
+        inFile = openInputComp.FileName;
+      }
+      else
+      {
+        return;
+      }
+      // now output target dialog
+      string outFile;
+      // The output is chosen with an OpenFileDialog, so by default the target file must already
+      // exist.
+      System.Windows.Forms.DialogResult result2 = openOutputComp.ShowDialog();
+      if (result2 == DialogResult.OK)
+      {
+        outFile = openOutputComp.FileName;
+      }
+      else
+      {
+        return;
+      }
+
+
+      ProcessStartInfo myProcessStartInfo = new ProcessStartInfo("dd.exe");
+      myProcessStartInfo.Arguments=" -c \"" + inFile + "\" \"" + outFile + "\"";
+      myProcessStartInfo.RedirectStandardOutput = true;
+      myProcessStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+      myProcessStartInfo.UseShellExecute = false;
+
+      Process myProcess = Process.Start(myProcessStartInfo);
+
+      System.IO.StreamReader myStreamReader = myProcess.StandardOutput;
+      myProcess.WaitForExit(2000);
+      string myString = "";
+      if (myProcess.HasExited)
+      {
+        myString = myStreamReader.ReadToEnd();
+      }
+      this.ConsoleOutput.Text = myString.ToString();
+    }
+  }
+}
