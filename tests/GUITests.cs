@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using NUnit.Framework;
+using ixteRix;
+
+[TestFixture]
+public class GUITests
+{
+  string dir;
+  GUI form;
+
+  [SetUp]
+  public void OpenWindow()
+  {
+    dir = Path.Combine(Path.GetTempPath(), "ixteRix tests " + Guid.NewGuid().ToString("N"));
+    Directory.CreateDirectory(dir);
+    form = new GUI();
+    form.Show();
+  }
+
+  [TearDown]
+  public void CloseWindow()
+  {
+    form.Close();
+    Directory.Delete(dir, true);
+  }
+
+  static T Field<T>(object owner, string name)
+  {
+    return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+  }
+
+  // Clicks a button of the window and answers each modal file dialog it opens, in turn,
+  // with the button that "answer" picks from that dialog.
+  void Click(string button, Func<Form, IButtonControl> answer)
+  {
+    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+    timer.Tick += delegate
+    {
+      foreach (Form open in Application.OpenForms)
+      {
+        if (open.Modal && open.Visible)
+        {
+          answer(open).PerformClick();
+          return;
+        }
+      }
+    };
+    timer.Start();
+    try { Field<Button>(form, button).PerformClick(); }
+    finally { timer.Dispose(); }
+  }
+
+  static byte[] Deflate(byte[] data)
+  {
+    MemoryStream packed = new MemoryStream();
+    using (DeflateStream deflate = new DeflateStream(packed, CompressionMode.Compress))
+      deflate.Write(data, 0, data.Length);
+    return packed.ToArray();
+  }
+
+  static byte[] Inflate(byte[] data)
+  {
+    MemoryStream plain = new MemoryStream();
+    using (DeflateStream inflate = new DeflateStream(new MemoryStream(data), CompressionMode.Decompress))
+      inflate.CopyTo(plain);
+    return plain.ToArray();
+  }
+
+  // The converter may still be writing when the program stops waiting for it.
+  static byte[] WaitFor(string path, Func<byte[], bool> done)
+  {
+    for (int i = 0; i < 100; i++)
+    {
+      try
+      {
+        byte[] data = File.ReadAllBytes(path);
+        if (done(data)) return data;
+      }
+      catch (IOException) { }
+      Thread.Sleep(100);
+    }
+    return File.ReadAllBytes(path);
+  }
+
+  [Test]
+  public void StartShowsWindowWithLogoAndIcon()
+  {
+    form.Close();
+    Form shown = null;
+    bool logo = false, icon = false;
+    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+    timer.Tick += delegate
+    {
+      timer.Dispose();
+      shown = Application.OpenForms[0];
+      logo = shown.Visible && Field<PictureBox>(shown, "calvilin").Image != null;
+      // A form without an icon of its own shows the shared default one.
+      icon = shown.Icon != new Form().Icon;
+      shown.Close();
+    };
+    timer.Start();
+    typeof(GUI).Assembly.EntryPoint.Invoke(null, null);
+
+    Assert.IsInstanceOf<GUI>(shown);
+    Assert.AreEqual("Generic GUI by calvilin v1.0", shown.Text);
+    Assert.IsTrue(logo, "window shown with its logo");
+    Assert.IsTrue(icon, "window icon");
+  }
+
+  [Test]
+  public void CompressReplacesSavegameAndConsoleText()
+  {
+    byte[] text = Encoding.ASCII.GetBytes("decompressed savegame text");
+    string inFile = Path.Combine(dir, "decompressed"), savegame = Path.Combine(dir, "save game.sav");
+    File.WriteAllBytes(inFile, text);
+    File.WriteAllText(savegame, "old savegame");
+    Field<OpenFileDialog>(form, "openInputComp").FileName = inFile;
+    Field<OpenFileDialog>(form, "openOutputComp").FileName = savegame;
+    RichTextBox console = Field<RichTextBox>(form, "ConsoleOutput");
+    console.Text = "earlier output";
+
+    Click("Compress", dialog => dialog.AcceptButton);
+
+    CollectionAssert.AreEqual(text, Inflate(WaitFor(savegame, data => data.Length > 0 && data[0] != (byte)'o')));
+    StringAssert.StartsWith("compressed \"" + inFile + "\"", console.Text);
+    Assert.AreEqual(console.Lines[0] + "\n", console.Text);
+  }
+
+  [Test]
+  public void DecompressAppendsToConsole()
+  {
+    byte[] text = Encoding.ASCII.GetBytes("savegame text");
+    string savegame = Path.Combine(dir, "save game.sav"), outFile = Path.Combine(dir, "decompressed");
+    File.WriteAllBytes(savegame, Deflate(text));
+    Field<OpenFileDialog>(form, "openInput").FileName = savegame;
+    Field<SaveFileDialog>(form, "saveOutput").FileName = outFile;
+    RichTextBox console = Field<RichTextBox>(form, "ConsoleOutput");
+    console.Text = "earlier output\n";
+
+    Click("Decompress", dialog => dialog.AcceptButton);
+
+    CollectionAssert.AreEqual(text, WaitFor(outFile, data => data.Length == text.Length));
+    StringAssert.StartsWith("earlier output\ndecompressed \"" + savegame + "\"", console.Text);
+  }
+
+  [Test]
+  public void CancelAtFirstDialogRunsNothing()
+  {
+    string savegame = Path.Combine(dir, "save game.sav"), outFile = Path.Combine(dir, "decompressed");
+    File.WriteAllBytes(savegame, Deflate(Encoding.ASCII.GetBytes("savegame text")));
+    Field<OpenFileDialog>(form, "openInput").FileName = savegame;
+    Field<SaveFileDialog>(form, "saveOutput").FileName = outFile;
+    RichTextBox console = Field<RichTextBox>(form, "ConsoleOutput");
+    console.Text = "earlier output";
+
+    int dialogs = 0;
+    Click("Decompress", dialog => dialogs++ == 0 ? dialog.CancelButton : dialog.AcceptButton);
+
+    Thread.Sleep(1000);
+    Assert.IsFalse(File.Exists(outFile));
+    Assert.AreEqual("earlier output", console.Text);
+  }
+}
