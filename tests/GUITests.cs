@@ -127,7 +127,7 @@ public class GUITests
 
     Click("Compress", dialog => dialog.AcceptButton);
 
-    CollectionAssert.AreEqual(text, Inflate(WaitFor(savegame, data => data.Length > 0 && data[0] != (byte)'o')));
+    CollectionAssert.AreEqual(text, Inflate(WaitFor(savegame, data => data.Length > 0 && Encoding.ASCII.GetString(data) != "old savegame")));
     StringAssert.StartsWith("compressed \"" + inFile + "\"", console.Text);
     Assert.AreEqual(console.Lines[0] + "\n", console.Text);
   }
