@@ -11,23 +11,39 @@ using ixteRix;
 [TestFixture]
 public class GUITests
 {
-  string dir;
+  string dir, savegame, plain;
   GUI form;
 
   [SetUp]
-  public void OpenWindow()
+  public void MakeFolder()
   {
     dir = Path.Combine(Path.GetTempPath(), "ixteRix tests " + Guid.NewGuid().ToString("N"));
     Directory.CreateDirectory(dir);
-    form = new GUI();
-    form.Show();
+    savegame = Path.Combine(dir, "save game.sav");
+    plain = Path.Combine(dir, "decompressed");
   }
 
   [TearDown]
   public void CloseWindow()
   {
-    form.Close();
+    if (form != null) form.Close();
+    form = null;
     Directory.Delete(dir, true);
+  }
+
+  // Shows the window with "earlier" in its console box; each file dialog holds the file that
+  // a user picks there: the savegame and the decompressed file.
+  RichTextBox ShowWindow(string earlier)
+  {
+    form = new GUI();
+    form.Show();
+    Field<OpenFileDialog>(form, "openInput").FileName = savegame;
+    Field<SaveFileDialog>(form, "saveOutput").FileName = plain;
+    Field<OpenFileDialog>(form, "openInputComp").FileName = plain;
+    Field<OpenFileDialog>(form, "openOutputComp").FileName = savegame;
+    RichTextBox console = Field<RichTextBox>(form, "ConsoleOutput");
+    console.Text = earlier;
+    return console;
   }
 
   static T Field<T>(object owner, string name)
@@ -91,7 +107,6 @@ public class GUITests
   [Test]
   public void StartShowsWindowWithLogoAndIcon()
   {
-    form.Close();
     Form shown = null;
     bool logo = false, icon = false;
     System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -117,18 +132,14 @@ public class GUITests
   public void CompressReplacesSavegameAndConsoleText()
   {
     byte[] text = Encoding.ASCII.GetBytes("decompressed savegame text");
-    string inFile = Path.Combine(dir, "decompressed"), savegame = Path.Combine(dir, "save game.sav");
-    File.WriteAllBytes(inFile, text);
+    File.WriteAllBytes(plain, text);
     File.WriteAllText(savegame, "old savegame");
-    Field<OpenFileDialog>(form, "openInputComp").FileName = inFile;
-    Field<OpenFileDialog>(form, "openOutputComp").FileName = savegame;
-    RichTextBox console = Field<RichTextBox>(form, "ConsoleOutput");
-    console.Text = "earlier output";
+    RichTextBox console = ShowWindow("earlier output");
 
     Click("Compress", dialog => dialog.AcceptButton);
 
     CollectionAssert.AreEqual(text, Inflate(WaitFor(savegame, data => data.Length > 0 && Encoding.ASCII.GetString(data) != "old savegame")));
-    StringAssert.StartsWith("compressed \"" + inFile + "\"", console.Text);
+    StringAssert.StartsWith("compressed \"" + plain + "\"", console.Text);
     Assert.AreEqual(console.Lines[0] + "\n", console.Text);
   }
 
@@ -136,34 +147,26 @@ public class GUITests
   public void DecompressAppendsToConsole()
   {
     byte[] text = Encoding.ASCII.GetBytes("savegame text");
-    string savegame = Path.Combine(dir, "save game.sav"), outFile = Path.Combine(dir, "decompressed");
     File.WriteAllBytes(savegame, Deflate(text));
-    Field<OpenFileDialog>(form, "openInput").FileName = savegame;
-    Field<SaveFileDialog>(form, "saveOutput").FileName = outFile;
-    RichTextBox console = Field<RichTextBox>(form, "ConsoleOutput");
-    console.Text = "earlier output\n";
+    RichTextBox console = ShowWindow("earlier output\n");
 
     Click("Decompress", dialog => dialog.AcceptButton);
 
-    CollectionAssert.AreEqual(text, WaitFor(outFile, data => data.Length == text.Length));
+    CollectionAssert.AreEqual(text, WaitFor(plain, data => data.Length == text.Length));
     StringAssert.StartsWith("earlier output\ndecompressed \"" + savegame + "\"", console.Text);
   }
 
   [Test]
   public void CancelAtFirstDialogRunsNothing()
   {
-    string savegame = Path.Combine(dir, "save game.sav"), outFile = Path.Combine(dir, "decompressed");
     File.WriteAllBytes(savegame, Deflate(Encoding.ASCII.GetBytes("savegame text")));
-    Field<OpenFileDialog>(form, "openInput").FileName = savegame;
-    Field<SaveFileDialog>(form, "saveOutput").FileName = outFile;
-    RichTextBox console = Field<RichTextBox>(form, "ConsoleOutput");
-    console.Text = "earlier output";
+    RichTextBox console = ShowWindow("earlier output");
 
     int dialogs = 0;
     Click("Decompress", dialog => dialogs++ == 0 ? dialog.CancelButton : dialog.AcceptButton);
 
     Thread.Sleep(1000);
-    Assert.IsFalse(File.Exists(outFile));
+    Assert.IsFalse(File.Exists(plain));
     Assert.AreEqual("earlier output", console.Text);
   }
 }
