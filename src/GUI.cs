@@ -52,14 +52,10 @@ namespace ixteRix
       Process myProcess = Process.Start(myProcessStartInfo);
 
       System.IO.StreamReader myStreamReader = myProcess.StandardOutput;
-      // Waits at most two seconds. Output is read only if the converter has exited by then,
-      // because ReadToEnd blocks until the stream closes; otherwise the box gets an empty string.
-      myProcess.WaitForExit(2000);
-      string myString="";
-      if (myProcess.HasExited)
-      {
-        myString = myStreamReader.ReadToEnd();
-      }
+      // Reads until the converter closes its output, so it never blocks on a full pipe,
+      // then waits for it to exit.
+      string myString = myStreamReader.ReadToEnd();
+      myProcess.WaitForExit();
       // Decompress appends to the box; Compress replaces its text.
       this.ConsoleOutput.Text += myString.ToString();
       this.ConsoleOutput.Text += myStreamReader.CurrentEncoding;
@@ -101,12 +97,8 @@ namespace ixteRix
       Process myProcess = Process.Start(myProcessStartInfo);
 
       System.IO.StreamReader myStreamReader = myProcess.StandardOutput;
-      myProcess.WaitForExit(2000);
-      string myString = "";
-      if (myProcess.HasExited)
-      {
-        myString = myStreamReader.ReadToEnd();
-      }
+      string myString = myStreamReader.ReadToEnd();
+      myProcess.WaitForExit();
       this.ConsoleOutput.Text = myString.ToString();
     }
   }

@@ -88,22 +88,6 @@ public class GUITests
     return plain.ToArray();
   }
 
-  // The converter may still be writing when the program stops waiting for it.
-  static byte[] WaitFor(string path, Func<byte[], bool> done)
-  {
-    for (int i = 0; i < 100; i++)
-    {
-      try
-      {
-        byte[] data = File.ReadAllBytes(path);
-        if (done(data)) return data;
-      }
-      catch (IOException) { }
-      Thread.Sleep(100);
-    }
-    return File.ReadAllBytes(path);
-  }
-
   [Test]
   public void StartShowsWindowWithLogoAndIcon()
   {
@@ -131,14 +115,18 @@ public class GUITests
   [Test]
   public void CompressReplacesSavegameAndConsoleText()
   {
-    byte[] text = Encoding.ASCII.GetBytes("decompressed savegame text");
-    File.WriteAllBytes(plain, text);
+    // A large savegame: the converter takes longer than two seconds over it.
+    char[] letters = new char[40000000];
+    Random random = new Random(1);
+    for (int i = 0; i < letters.Length; i++) letters[i] = (char)('a' + random.Next(2));
+    string text = new string(letters);
+    File.WriteAllText(plain, text);
     File.WriteAllText(savegame, "old savegame");
     RichTextBox console = ShowWindow("earlier output");
 
     Click("Compress", dialog => dialog.AcceptButton);
 
-    CollectionAssert.AreEqual(text, Inflate(WaitFor(savegame, data => data.Length > 0 && Encoding.ASCII.GetString(data) != "old savegame")));
+    Assert.AreEqual(text, Encoding.ASCII.GetString(Inflate(File.ReadAllBytes(savegame))));
     StringAssert.StartsWith("compressed \"" + plain + "\"", console.Text);
     Assert.AreEqual(console.Lines[0] + "\n", console.Text);
   }
@@ -152,7 +140,7 @@ public class GUITests
 
     Click("Decompress", dialog => dialog.AcceptButton);
 
-    CollectionAssert.AreEqual(text, WaitFor(plain, data => data.Length == text.Length));
+    CollectionAssert.AreEqual(text, File.ReadAllBytes(plain));
     StringAssert.StartsWith("earlier output\ndecompressed \"" + savegame + "\"", console.Text);
   }
 
