@@ -59,6 +59,8 @@ namespace ixteRix
       // Decompress appends to the box; Compress replaces its text.
       this.ConsoleOutput.Text += myString.ToString();
       this.ConsoleOutput.Text += myStreamReader.CurrentEncoding;
+      myStreamReader.Dispose();
+      myProcess.Dispose();
     }
 
     private void Compress_Click(object sender, EventArgs e)
@@ -100,6 +102,8 @@ namespace ixteRix
       string myString = myStreamReader.ReadToEnd();
       myProcess.WaitForExit();
       this.ConsoleOutput.Text = myString.ToString();
+      myStreamReader.Dispose();
+      myProcess.Dispose();
     }
   }
 }

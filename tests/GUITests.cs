@@ -88,6 +88,14 @@ public class GUITests
     return plain.ToArray();
   }
 
+  // Files this process holds open, once the collector has closed those that nothing holds.
+  static int OpenFilesBefore()
+  {
+    GC.Collect();
+    GC.WaitForPendingFinalizers();
+    return Directory.GetFiles("/proc/self/fd").Length;
+  }
+
   [Test]
   public void StartShowsWindowWithLogoAndIcon()
   {
@@ -123,9 +131,11 @@ public class GUITests
     File.WriteAllText(plain, text);
     File.WriteAllText(savegame, "old savegame");
     RichTextBox console = ShowWindow("earlier output");
+    int openFiles = OpenFilesBefore();
 
     Click("Compress", dialog => dialog.AcceptButton);
 
+    Assert.AreEqual(openFiles, Directory.GetFiles("/proc/self/fd").Length, "files left open");
     Assert.AreEqual(text, Encoding.ASCII.GetString(Inflate(File.ReadAllBytes(savegame))));
     StringAssert.StartsWith("compressed \"" + plain + "\"", console.Text);
     Assert.AreEqual(console.Lines[0] + "\n", console.Text);
@@ -137,9 +147,11 @@ public class GUITests
     byte[] text = Encoding.ASCII.GetBytes("savegame text");
     File.WriteAllBytes(savegame, Deflate(text));
     RichTextBox console = ShowWindow("earlier output\n");
+    int openFiles = OpenFilesBefore();
 
     Click("Decompress", dialog => dialog.AcceptButton);
 
+    Assert.AreEqual(openFiles, Directory.GetFiles("/proc/self/fd").Length, "files left open");
     CollectionAssert.AreEqual(text, File.ReadAllBytes(plain));
     StringAssert.StartsWith("earlier output\ndecompressed \"" + savegame + "\"", console.Text);
   }
