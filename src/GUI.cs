@@ -4,14 +4,8 @@ using System.Diagnostics;
 
 namespace ixteRix
 {
-	public partial class GUI : Form
-  
+  public partial class GUI : Form
   {
-		
-		
-
-
-
     public GUI()
     {
       InitializeComponent();
