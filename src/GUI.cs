@@ -51,7 +51,7 @@ namespace ixteRix
       string myString = myStreamReader.ReadToEnd();
       myProcess.WaitForExit();
       // Decompress appends to the box; Compress replaces its text.
-      this.ConsoleOutput.Text += myString.ToString();
+      this.ConsoleOutput.Text += myString;
       this.ConsoleOutput.Text += myStreamReader.CurrentEncoding;
       myStreamReader.Dispose();
       myProcess.Dispose();
@@ -95,7 +95,7 @@ namespace ixteRix
       System.IO.StreamReader myStreamReader = myProcess.StandardOutput;
       string myString = myStreamReader.ReadToEnd();
       myProcess.WaitForExit();
-      this.ConsoleOutput.Text = myString.ToString();
+      this.ConsoleOutput.Text = myString;
       myStreamReader.Dispose();
       myProcess.Dispose();
     }
