@@ -14,8 +14,7 @@ namespace ixteRix
     private void Decompress_Click(object sender, EventArgs e)
     {
       string inFile;
-      System.Windows.Forms.DialogResult result = openInput.ShowDialog();
-      if (result == DialogResult.OK)
+      if (openInput.ShowDialog() == DialogResult.OK)
       {
         inFile = openInput.FileName;
       }
@@ -23,8 +22,7 @@ namespace ixteRix
       return; }
       // now output target dialog
       string outFile;
-      System.Windows.Forms.DialogResult result2 = saveOutput.ShowDialog();
-      if (result2 == DialogResult.OK)
+      if (saveOutput.ShowDialog() == DialogResult.OK)
       {
         outFile = saveOutput.FileName;
       }
@@ -60,8 +58,7 @@ namespace ixteRix
     private void Compress_Click(object sender, EventArgs e)
     {
       string inFile;
-      System.Windows.Forms.DialogResult result = openInputComp.ShowDialog();
-      if (result == DialogResult.OK)
+      if (openInputComp.ShowDialog() == DialogResult.OK)
       {
         inFile = openInputComp.FileName;
       }
@@ -73,8 +70,7 @@ namespace ixteRix
       string outFile;
       // The output is chosen with an OpenFileDialog, so by default the target file must already
       // exist.
-      System.Windows.Forms.DialogResult result2 = openOutputComp.ShowDialog();
-      if (result2 == DialogResult.OK)
+      if (openOutputComp.ShowDialog() == DialogResult.OK)
       {
         outFile = openOutputComp.FileName;
       }
